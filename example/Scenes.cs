@@ -70,6 +70,7 @@ namespace Example
             Set(sprites, "faceSprite", Picture(new GameObject("Face"), "face_1"));
             Set(sprites, "backSprite", Picture(new GameObject("Back"), "back_1"));
             Set(sprites, "painFace", Off(Picture(new GameObject("PainFace"), "face_pain")));
+            // face_1Num to face_6Num: 900, 750, 600, 450, 300, 150.
             for (int i = 2; i <= 7; i++)
             {
                 Set(sprites, "face_" + i, new Sprite { name = "face_" + i });

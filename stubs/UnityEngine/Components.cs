@@ -41,9 +41,10 @@ namespace UnityEngine
             {
                 foreach (GameObject obj in Host.objects)
                 {
-                    if (obj.activeSelf && obj.GetComponent<Camera>() != null)
+                    Camera camera = obj.GetComponent<Camera>();
+                    if (obj.activeSelf && camera != null)
                     {
-                        return obj.GetComponent<Camera>();
+                        return camera;
                     }
                 }
                 return null;
