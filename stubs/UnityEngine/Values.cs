@@ -58,17 +58,12 @@ namespace UnityEngine
         }
     }
 
+    /// <summary>
+    /// A screen rectangle for GUI.DrawTexture, which draws nothing, so nothing is kept.
+    /// </summary>
     public struct Rect
     {
-        public float x, y, width, height;
-
-        public Rect(float x, float y, float width, float height)
-        {
-            this.x = x;
-            this.y = y;
-            this.width = width;
-            this.height = height;
-        }
+        public Rect(float x, float y, float width, float height) { }
     }
 
     public static class Mathf
