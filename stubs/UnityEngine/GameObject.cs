@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine's GameObject: a named holder of components in the running scene
 // (or, for a prefab, kept out of it). Only what the game's scripts, FadeManager and the example call.
-using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
