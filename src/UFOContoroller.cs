@@ -25,6 +25,7 @@ public class UFOContoroller : MonoBehaviour
         {
         GameObject bomb = Instantiate(bombObj) as GameObject;
         bomb.transform.position = transform.position;
+        Destroy(gameObject);
         }
     }
 }
