@@ -23,7 +23,7 @@ public class UFOContoroller : MonoBehaviour
         transform.position += new Vector3(-0.15f, 0, 0);
         if (time >= 2.3f)
         {
-        GameObject bomb = Instantiate(bombObj) as GameObject;
+        GameObject bomb = Instantiate(bombObj);
         bomb.transform.position = transform.position;
         Destroy(gameObject);
         }

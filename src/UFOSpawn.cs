@@ -24,7 +24,7 @@ public class UFOSpawn : MonoBehaviour
         if(time > 30 &&time < 45)
         {
             Debug.Log("UFO");
-            GameObject obj = Instantiate(ufoObj) as GameObject;
+            GameObject obj = Instantiate(ufoObj);
             obj.transform.position = new Vector3(9, respawnUfoY, -3);
             time = 60;
         }

@@ -23,7 +23,7 @@ namespace PressurePoint
                 // Integer ranges with an exclusive max: X is -3 to 2 and Y is -2 to 2.
                 float RandomWidth = Random.Range(-3, 3);
                 float RandomHeight = Random.Range(-2, 3);
-                GameObject Point = Instantiate(puressurePointObj) as GameObject;
+                GameObject Point = Instantiate(puressurePointObj);
                 // z = -5 places the point in front of the face so the 2D raycast picks it.
                 Point.transform.position = new Vector3(RandomWidth, RandomHeight, -5);
                 respawnTime = 0.0f;

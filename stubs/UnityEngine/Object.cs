@@ -16,9 +16,9 @@ namespace UnityEngine
         /// <summary>
         /// Copies a GameObject into the running scene as "NAME(Clone)".
         /// </summary>
-        public static Object Instantiate(Object original)
+        public static T Instantiate<T>(T original) where T : Object
         {
-            return ((GameObject)original).Clone();
+            return (original as GameObject).Clone() as T;
         }
 
         /// <summary>
