@@ -14,7 +14,7 @@ namespace PressurePoint
         {
             sr = GetComponent<SpriteRenderer>();
             // The destruction time is read once here, using beingTime's value at this moment.
-            DestoryObj();
+            DestroyObj();
         }
         void Update()
         {
@@ -65,7 +65,7 @@ namespace PressurePoint
                 transform.localScale = new Vector3(0.6f, 0.6f, 1);
             }
         }
-        void DestoryObj()
+        void DestroyObj()
         {
             Destroy(gameObject, beingTime);
         }
