@@ -120,7 +120,6 @@ namespace SelectObject
                         {
                             statePoint -= puressurePointBonas;
                             pointClickCount = 0;
-                            pointClickCount = 0;
                             foreheadClickCount = 0;
                             eye_LeftClickCount = 0;
                             eye_RightClickCount = 0;
@@ -141,7 +140,6 @@ namespace SelectObject
                         else if (pointClickCount >= POINT_COUNT)
                         {
                             statePoint -= puressurePointPoint;
-                            pointClickCount = 0;
                             pointClickCount = 0;
                             foreheadClickCount = 0;
                             eye_LeftClickCount = 0;
