@@ -7,9 +7,9 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// One test a job of the plan, played as a player would.
+    /// What a player does in each scene, one test each, played as a player would.
     /// </summary>
-    public class JobTests : Play
+    public class PlayerTests : Play
     {
         [Fact]
         public void TitleLeftClickFadesIntoGameScene()
